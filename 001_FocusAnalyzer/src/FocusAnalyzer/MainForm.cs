@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using GEUTEBRUECK.GeViScope.Wrapper.DBI;
 using GEUTEBRUECK.GeViScope.Wrapper.MediaPlayer;
 using VCA;
+using VCAAD_CSharp_Multitrigger_SN;
 using System.Threading;
 using System.Drawing;
 using System.Collections;
@@ -36,6 +37,7 @@ namespace FocusAnalyzer
         public MainForm()
         {
             InitializeComponent();
+            MainMenuStrip.Renderer = new ToolStripRenderer();
             // The delegate is kept in a field, not passed inline, so it stays reachable for as
             // long as the analyser may call it through the registered callback.
             _FocusAnalyserReportCallBack=new TFocusAnalyserReportCallBack(SetCurrentFocus);

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using VCAAD_CSharp_Multitrigger_SN;
 
 /// <summary>
 /// Field order and float types must match the native point layout.
@@ -27,7 +28,15 @@ public enum CPZBlurringMode
 /// </summary>
 public delegate void TFocusAnalyserReportCallBack([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance, [In] double CurrentFocus);
 
+public delegate void TFocusAnalyserErrorCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance, [In, MarshalAs(UnmanagedType.LPWStr)] string Error);
+
+public delegate void TSimpleMotionDetectionAlarmBeginCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance);
+
 public delegate void TSimpleMotionDetectionAlarmEndCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance);
+
+public delegate void TSimpleMotionDetectionErrorCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance, [In, MarshalAs(UnmanagedType.LPWStr)] string Error);
+
+public delegate void TSimpleMotionDetectionReportCallback([In, MarshalAs(UnmanagedType.SysInt)] IntPtr Instance, [In, MarshalAs(UnmanagedType.LPWStr)] string XMLReport);
 
 namespace VCA
 {
