@@ -28,6 +28,43 @@ namespace Tests
             return Args.Handled;
         }
 
+        // pumps the UI thread's messages until the condition holds or the time is up
+        public static bool Wait(System.Func<bool> Condition, double Seconds)
+        {
+            System.DateTime End = System.DateTime.Now.AddSeconds(Seconds);
+            while (!Condition() && System.DateTime.Now < End)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return Condition();
+        }
+
+        // answers the next modal form (a dialog or a message box) once it is shown
+        public static void AnswerModal(System.Action<Form> Answer)
+        {
+            Timer Timer = new Timer() { Interval = 100 };
+            Timer.Tick += (Sender, Args) =>
+            {
+                foreach (Form Open in Application.OpenForms)
+                {
+                    if (Open.Modal && Open.Visible)
+                    {
+                        Timer.Stop();
+                        Timer.Dispose();
+                        Answer(Open);
+                        return;
+                    }
+                }
+            };
+            Timer.Start();
+        }
+
+        public static void Click(object Target, string Item)
+        {
+            ((ToolStripItem)Field(Target, Item)).PerformClick();
+        }
+
         public static object Field(object Target, string Name)
         {
             for (System.Type Type = Target.GetType(); Type != null; Type = Type.BaseType)
