@@ -253,6 +253,9 @@ namespace Tests
                 Assert.True(Split.Panel2Collapsed);
                 UI.Click(Form, "OscilloscopeViewToolStripMenuItem");
                 Assert.True(Split.Panel1Collapsed);
+                Assert.False(Split.Panel2Collapsed);
+                UI.Click(Form, "VideoViewToolStripMenuItem");
+                Assert.False(Split.Panel1Collapsed);
                 UI.Click(Form, "ResetViewToolStripMenuItem");
                 Assert.False(Split.Panel1Collapsed || Split.Panel2Collapsed);
                 UI.Raise(UI.Field(Form, "Oscilloscope"), "OnClick", EventArgs.Empty);

@@ -434,6 +434,7 @@ namespace FocusAnalyzer
         {
             ViewMenuEnable();
             OscilloscopeViewToolStripMenuItem.Enabled = false;
+            MainSplitContainer.Panel2Collapsed = false;
             MainSplitContainer.Panel1Collapsed = true;
             ChangeCurrentPanel(Oscilloscope, e);
         }//OscilloscopeViewToolStripMenuItem_Click
@@ -442,6 +443,7 @@ namespace FocusAnalyzer
         {
             ViewMenuEnable();
             VideoViewToolStripMenuItem.Enabled = false;
+            MainSplitContainer.Panel1Collapsed = false;
             MainSplitContainer.Panel2Collapsed = true;
             ChangeCurrentPanel(Viewer, e);
         }//VideoViewToolStripMenuItem_Click
