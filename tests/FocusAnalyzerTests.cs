@@ -243,6 +243,44 @@ namespace Tests
             });
         }
 
+        private static TextBox NumberBox(TestForm Form, string Name)
+        {
+            return ((ToolStripNumberControl)UI.Field(Form, Name)).NumericUpDown.Controls.OfType<TextBox>().First();
+        }
+
+        // a key pressed in a text box, handed on as Mono's message loop does
+        private static bool Press(TextBox Box, Keys Key)
+        {
+            Message Down = Message.Create(Box.Handle, 0x100, (IntPtr)Key, IntPtr.Zero);
+            return Box.PreProcessMessage(ref Down);
+        }
+
+        [Fact]
+        public void KeysTypedInTheNumberBoxesStayThere()
+        {
+            Run(Form =>
+            {
+                ToolStripMenuItem Oscilloscope = (ToolStripMenuItem)UI.Field(Form, "OscilloscopeToolStripMenuItem");
+                Oscilloscope.ShowDropDown();
+                foreach (string[] Box in new[] { new[] { "OscilloscopeLineToolStripMenuItem", "LineWidthNumberToolStripMenuItem", "20" }, new[] { "BufferSizeToolStripMenuItem", "ToolStripNumberMenuItem", "500" } })
+                {
+                    ((ToolStripMenuItem)UI.Field(Form, Box[0])).ShowDropDown();
+                    TextBox Number = NumberBox(Form, Box[1]);
+                    Assert.False(Press(Number, Keys.D2));
+                    Number.Text = Box[2];
+                    UI.Raise(Number, "OnKeyPress", new KeyPressEventArgs('\r'));
+                }
+                Assert.All(((Chart)UI.Field(Form, "Oscilloscope")).Series, Series => Assert.Equal(20, Series.BorderWidth));
+                Assert.Equal(500, Form.ScoreBufferSize);
+                // once the menu has closed, the keys Mono still sends to the box are the form's shortcuts
+                Oscilloscope.HideDropDown();
+                bool AboutShown = false;
+                UI.AnswerModal(Dialog => { AboutShown = true; Dialog.Close(); });
+                Assert.True(Press(NumberBox(Form, "ToolStripNumberMenuItem"), Keys.F1));
+                Assert.True(AboutShown);
+            });
+        }
+
         [Fact]
         public void ViewShowsVideoOscilloscopeOrBoth()
         {

@@ -21,7 +21,27 @@ public class ToolStripNumberControl : ToolStripControlHost
 	static private Control CreateControlInstance()
 	{
 		// AutoSize is off so the fixed height of 16 fits the toolbar row.
-		return new System.Windows.Forms.NumericUpDown{Height=16, AutoSize=false};
+		return new NumberBox{Height=16, AutoSize=false};
+	}
+
+	/// <summary>
+	/// Mono hands every key pressed in the box to the menus' shortcuts, which take the box's top-level
+	/// control for a form and fail on its drop-down menu. Keys typed in the open menu stay in the box;
+	/// once the menu has closed, Mono still sends the form's keys here, and they go on as the form's.
+	/// </summary>
+	private class NumberBox : System.Windows.Forms.NumericUpDown
+	{
+		protected override bool ProcessCmdKey(ref Message Msg, Keys KeyData)
+		{
+			if (Visible)
+				return false;
+			ToolStripItem Menu = ((ToolStripDropDown)Parent).OwnerItem;
+			while (Menu.OwnerItem != null)
+				Menu = Menu.OwnerItem;
+			Message FormKey = Msg;
+			FormKey.HWnd = Menu.Owner.TopLevelControl.Handle;
+			return base.ProcessCmdKey(ref FormKey, KeyData);
+		}
 	}
 
 	public event EventHandler ValueChanged;
