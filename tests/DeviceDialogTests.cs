@@ -169,11 +169,23 @@ namespace Tests
         [Fact]
         public void ResizingStretchesTheFields()
         {
-            using (DeviceDialog Dialog = Show(new DeviceSettings()))
+            // hosted as the example hosts it
+            using (Form Host = new Form() { ClientSize = new System.Drawing.Size(544, 387) })
             {
-                Dialog.ClientSize = new System.Drawing.Size(800, 400);
+                DeviceDialog Dialog = new DeviceDialog(new DeviceSettings()) { TopLevel = false, Dock = DockStyle.Fill };
+                Host.Controls.Add(Dialog);
+                Dialog.Show();
+                Host.Show();
+                TabControl Pages = UI.Find<TabControl>(Dialog, "MainTabControl");
                 TextBox IP = UI.Find<TextBox>(Dialog, "tBox_IP");
-                Assert.Equal(Dialog.ClientSize.Width - IP.Left - 25, IP.Width);
+                foreach (int Width in new[] { 544, 800, 600 })
+                {
+                    Host.ClientSize = new System.Drawing.Size(Width, 420);
+                    Assert.Equal(Width, Dialog.ClientSize.Width);
+                    Assert.Equal(Dialog.ClientSize.Width, Pages.Width);
+                    Assert.Equal(Dialog.ClientSize.Width - IP.Left - 25, IP.Width);
+                    Assert.True(IP.Right < Pages.SelectedTab.ClientSize.Width);
+                }
             }
         }
     }

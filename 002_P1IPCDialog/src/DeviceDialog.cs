@@ -11,6 +11,8 @@ namespace P1IPCDialog
         public DeviceDialog(DeviceSettings Settings)
         {
             InitializeComponent();
+            // Under Mono an auto-sized dialog keeps its Fill-docked pages at their first size; off, they follow the host.
+            AutoSize = false;
             DeviceSettings = Settings;
             // Each assignment raises the control's handler, which writes the same value back.
             // The flip handler writes both flips, and the failover box resets the primary channel.
