@@ -310,7 +310,10 @@ namespace Tests
             Run(Form =>
             {
                 Form.Connect();
+                Assert.True(TestForm.Receiving);
                 UI.Click(Form, "DisconnectToolStripMenuItem");
+                // the stream thread ends with its stream, before the connection goes
+                Assert.False(TestForm.Receiving);
                 Assert.Null(Form.Connection);
                 Assert.Empty(Channels(Form));
                 Assert.True(((ToolStripItem)UI.Field(Form, "ConnectToolStripMenuItem")).Enabled);

@@ -13,6 +13,7 @@ namespace Tests
         public int ScoreBufferSize { get { return _OscilloscopeYAxis.BufferSize; } }
         public static double MeanFramesPerSecond { get { return LiveStreamThread.MeanFramesPerSecond; } }
         public static bool LowRateWarningMayShow { get { return LiveStreamThread.IsMeanFramesPerSecondBufferFull; } }
+        public static bool Receiving { get { return ((System.Threading.Thread)typeof(LiveStreamThread).GetField("_Thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).IsAlive; } }
 
         public static TestForm Start()
         {

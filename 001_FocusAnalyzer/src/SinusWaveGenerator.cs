@@ -32,19 +32,15 @@ public class SinusWaveGenerator
 		_Data.shortArray = new short[SamplesCount];
 		
 		int Amplitude = 32760; // Max amplitude - see WaveFormatChunk constructor for additional info.
-		// The step is per sample slot rather than per frame, so with two channels the phase
-		// advances half as fast per slot; 1000 Hz yields a 500 Hz cycle rate over frames.
-		double Increment = (2 * Math.PI * Frequency) / (_Format.dwSamplesPerSec * _Format.wChannels);
+		// The step is per frame, so 1000 Hz gives 1000 cycles over the 44100 frames.
+		double Increment = (2 * Math.PI * Frequency) / _Format.dwSamplesPerSec;
 		
-		// The loop stops one short of SamplesCount because the inner loop writes i + Channel,
-		// which would run past the array on the last index.
-		for(uint i = 0; i < SamplesCount - 1; i++)
+		// One pass per frame: its channels sit side by side and get the same sample.
+		for(uint i = 0; i < _Format.dwSamplesPerSec; i++)
        	 {
            for( int Channel = 0; Channel <_Format.wChannels; Channel++)
            {
-             // Each pass overwrites the slot the previous i wrote to its second channel, so left
-             // and right end up with samples one step apart in phase.
-             _Data.shortArray[i + (uint)Channel ] = Convert.ToInt16(Amplitude * Math.Sin(Increment * i)); 
+             _Data.shortArray[i * _Format.wChannels + (uint)Channel ] = Convert.ToInt16(Amplitude * Math.Sin(Increment * i)); 
            }
        	 }
 		

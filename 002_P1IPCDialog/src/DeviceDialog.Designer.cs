@@ -738,7 +738,7 @@ namespace P1IPCDialog
                         }
                 }
 
-                if (Key == (char)37)
+                if (Key == (char)37 || Key == (char)39)
                 {
                     return false;
                 }
@@ -780,7 +780,7 @@ namespace P1IPCDialog
                         }
                 }
 
-                if (Key == (char)37)
+                if (Key == (char)37 || Key == (char)39)
                 {
                     return false;
                 }

@@ -97,10 +97,10 @@ namespace FocusAnalyzer
             lock (_FocusAnalyzerCS)
             {
                 _FocusAnalyzer.SetRegionOfInterest(ref Rect);
+                // Redraws the last frame so the new rectangle shows without waiting for the next
+                // frame. Inside the lock, as the stream thread decompresses into this buffer.
+                Viewer.RenderDecompressedImage(_DecompressBuffer);
             }
-            // Redraws the last frame so the new rectangle shows without waiting for the next
-            // frame.
-            Viewer.RenderDecompressedImage(_DecompressBuffer);
             // Scores gathered for the old region are dropped together with their min and max.
             Clear();
             AdjustEnables();
@@ -115,7 +115,10 @@ namespace FocusAnalyzer
         protected void Viewer_RegionOfInterestDragging(object sender, ComponentsCSharp.RegionOfInterestViewer.RegionOfInterestChangeEventArgs e)
         {
             // update roi
-            Viewer.RenderDecompressedImage(_DecompressBuffer);
+            lock (_FocusAnalyzerCS)
+            {
+                Viewer.RenderDecompressedImage(_DecompressBuffer);
+            }
         }
 
         protected void SetCurrentFocus(IntPtr Instance,double CurrentFocus) {
@@ -369,6 +372,7 @@ namespace FocusAnalyzer
         private void DisconnectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // disconnect from media server and cleanup
+            LiveStreamThread.Stop();
             DisconnectFromServer();
             ClearMediaChannelsList();
             AdjustEnables();
@@ -574,6 +578,8 @@ namespace FocusAnalyzer
                 e.ViewerDC.DrawString(FPSWarning, Font, Brushes.Red, new RectangleF(e.ClientRect.X, e.ClientRect.Y, e.ClientRect.Width, e.ClientRect.Height), Format);
 
             }
+            Font.Dispose();
+            Format.Dispose();
         }//Viewer_CustomDrawCallback
 
         // helper class for media channel list items
@@ -727,6 +733,8 @@ namespace FocusAnalyzer
                         // the wrapper never closes the stream's own notification event.
                         Microsoft.Win32.SafeHandles.SafeWaitHandle Wait = new Microsoft.Win32.SafeHandles.SafeWaitHandle(_ReceiveNotificationEvent, false);
                         ManualResetEvent WaitFrame = new ManualResetEvent(false);
+                        // The event's own handle is closed before the stream's takes its place.
+                        WaitFrame.SafeWaitHandle.Close();
                         WaitFrame.SafeWaitHandle = Wait;
                         // Index 0 is a frame and 1 is a stop request. If both are signalled,
                         // WaitAny returns the lower index, so a waiting frame is served before the
@@ -844,13 +852,19 @@ namespace FocusAnalyzer
                     Rectangle Bounds = new Rectangle(Point.Empty, e.Item.Size);
                     if (e.Item.Enabled)
                     {
-                        // selection border
+                        using (SolidBrush Brush = new SolidBrush(Color.FromArgb(184, 191, 211)))
+                        {
+                            e.Graphics.FillRectangle(Brush, Bounds);
+                        }
+                        // selection border, drawn over the fill
                         e.Graphics.DrawRectangle(SystemPens.MenuHighlight, 1, 0, Bounds.Width - 2, Bounds.Height - 1);
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(184, 191, 211)), Bounds);
                     }
                     else
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(e.Item.BackColor), Bounds);
+                        using (SolidBrush Brush = new SolidBrush(e.Item.BackColor))
+                        {
+                            e.Graphics.FillRectangle(Brush, Bounds);
+                        }
                     }
                     // Drop-down items get white lines on their left and right edges.
                     if (e.Item.IsOnDropDown)
