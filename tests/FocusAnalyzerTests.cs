@@ -224,7 +224,7 @@ namespace Tests
                 Assert.Equal(2, Form.Scores.Count);
                 UI.Click(Form, "ClearToolStripMenuItem");
                 Assert.Empty(Form.Scores);
-                ToolStripNumberControl Size = (ToolStripNumberControl)UI.Field(Form, "ToolStripNumberMenuItem");
+                ToolStripNumberControl Size = (ToolStripNumberControl)UI.Field(Form, "BufferSizeNumberToolStripMenuItem");
                 Assert.Equal(1000, Form.ScoreBufferSize);
                 UI.Click(Form, "IncreaseToolStripMenuItem");
                 Assert.Equal(1100, Form.ScoreBufferSize);
@@ -262,7 +262,7 @@ namespace Tests
             {
                 ToolStripMenuItem Oscilloscope = (ToolStripMenuItem)UI.Field(Form, "OscilloscopeToolStripMenuItem");
                 Oscilloscope.ShowDropDown();
-                foreach (string[] Box in new[] { new[] { "OscilloscopeLineToolStripMenuItem", "LineWidthNumberToolStripMenuItem", "20" }, new[] { "BufferSizeToolStripMenuItem", "ToolStripNumberMenuItem", "500" } })
+                foreach (string[] Box in new[] { new[] { "OscilloscopeLineToolStripMenuItem", "LineWidthNumberToolStripMenuItem", "20" }, new[] { "BufferSizeToolStripMenuItem", "BufferSizeNumberToolStripMenuItem", "500" } })
                 {
                     ((ToolStripMenuItem)UI.Field(Form, Box[0])).ShowDropDown();
                     TextBox Number = NumberBox(Form, Box[1]);
@@ -276,7 +276,7 @@ namespace Tests
                 Oscilloscope.HideDropDown();
                 bool AboutShown = false;
                 UI.AnswerModal(Dialog => { AboutShown = true; Dialog.Close(); });
-                Assert.True(Press(NumberBox(Form, "ToolStripNumberMenuItem"), Keys.F1));
+                Assert.True(Press(NumberBox(Form, "BufferSizeNumberToolStripMenuItem"), Keys.F1));
                 Assert.True(AboutShown);
             });
         }

@@ -37,7 +37,7 @@ namespace FocusAnalyzer
             this.OscilloscopeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ClearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BufferSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripNumberMenuItem = new ToolStripNumberControl();
+            this.BufferSizeNumberToolStripMenuItem = new ToolStripNumberControl();
             this.IncreaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DecreaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -212,39 +212,39 @@ namespace FocusAnalyzer
             // 
             this.BufferSizeToolStripMenuItem.BackColor = System.Drawing.SystemColors.Control;
             this.BufferSizeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripNumberMenuItem,
+            this.BufferSizeNumberToolStripMenuItem,
             this.IncreaseToolStripMenuItem,
             this.DecreaseToolStripMenuItem});
             this.BufferSizeToolStripMenuItem.Name = "BufferSizeToolStripMenuItem";
             this.BufferSizeToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.BufferSizeToolStripMenuItem.Text = "Buffer size";
             // 
-            // ToolStripNumberMenuItem
+            // BufferSizeNumberToolStripMenuItem
             // 
-            this.ToolStripNumberMenuItem.Increment = new decimal(new int[] {
+            this.BufferSizeNumberToolStripMenuItem.Increment = new decimal(new int[] {
             100,
             0,
             0,
             0});
-            this.ToolStripNumberMenuItem.Maximum = new decimal(new int[] {
+            this.BufferSizeNumberToolStripMenuItem.Maximum = new decimal(new int[] {
             100000,
             0,
             0,
             0});
-            this.ToolStripNumberMenuItem.Minimum = new decimal(new int[] {
+            this.BufferSizeNumberToolStripMenuItem.Minimum = new decimal(new int[] {
             100,
             0,
             0,
             0});
-            this.ToolStripNumberMenuItem.Name = "ToolStripNumberMenuItem";
-            this.ToolStripNumberMenuItem.Size = new System.Drawing.Size(63, 21);
-            this.ToolStripNumberMenuItem.Text = "1000";
-            this.ToolStripNumberMenuItem.Value = new decimal(new int[] {
+            this.BufferSizeNumberToolStripMenuItem.Name = "BufferSizeNumberToolStripMenuItem";
+            this.BufferSizeNumberToolStripMenuItem.Size = new System.Drawing.Size(63, 21);
+            this.BufferSizeNumberToolStripMenuItem.Text = "1000";
+            this.BufferSizeNumberToolStripMenuItem.Value = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.ToolStripNumberMenuItem.ValueChanged += new System.EventHandler(this.BufferSizeChange);
+            this.BufferSizeNumberToolStripMenuItem.ValueChanged += new System.EventHandler(this.BufferSizeChange);
             // 
             // IncreaseToolStripMenuItem
             // 
@@ -520,7 +520,7 @@ namespace FocusAnalyzer
         private System.Windows.Forms.ToolStripMenuItem viewerToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem RemoveROIToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem BufferSizeToolStripMenuItem;
-        private ToolStripNumberControl ToolStripNumberMenuItem;
+        private ToolStripNumberControl BufferSizeNumberToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem IncreaseToolStripMenuItem;

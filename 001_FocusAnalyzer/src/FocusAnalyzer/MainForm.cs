@@ -209,9 +209,9 @@ namespace FocusAnalyzer
                 Registry.GetMediaChannels(out MediaChannels);
                 Guid UserID;
                 Registry.GetUserAccount(Username, out UserID);
-                foreach (Guid userId in MediaChannels)
+                foreach (Guid MediaChannelGuid in MediaChannels)
                 {
-                    GscRegNode Node = Registry.FindNode(userId);
+                    GscRegNode Node = Registry.FindNode(MediaChannelGuid);
                     if (Node != null && Node.ValueExists("MappedID") && Node.ValueExists("GlobalNumber")
                         && Node.ValueExists("Name") && Node.ValueExists("GlobalNumber")
                         && Node.ReadBool("Active"))
@@ -226,7 +226,7 @@ namespace FocusAnalyzer
                         bool Blocked;
                         bool CanView;
                         // Channels blocked for this user account are left out of the menu.
-                        Registry.GetBlockedMediaChannelSettings(UserID, userId, out CanWatch, out CanReview, out Blocked, out CanView);
+                        Registry.GetBlockedMediaChannelSettings(UserID, MediaChannelGuid, out CanWatch, out CanReview, out Blocked, out CanView);
                         if (Active && !Blocked)
                         {
                             // set up list item
@@ -235,7 +235,7 @@ namespace FocusAnalyzer
                             // The limit uses the position in the full channel list, including
                             // channels skipped above, while the key uses the count of items
                             // already added.
-                            if (MediaChannels.IndexOf(userId) < 9)
+                            if (MediaChannels.IndexOf(MediaChannelGuid) < 9)
                             {
                                 // can not show shortcut for more then 9
                                 Item.ShortcutKeys = Keys.Control | Keys.D1 + MediaChannelToolStripMenuItem.DropDownItems.Count;
@@ -521,20 +521,20 @@ namespace FocusAnalyzer
 
         private void BufferSizeChange(object sender, EventArgs e)
         {
-            _OscilloscopeXAxis.BufferSize = Convert.ToInt32(ToolStripNumberMenuItem.NumericUpDown.Value);
-            _OscilloscopeYAxis.BufferSize = Convert.ToInt32(ToolStripNumberMenuItem.NumericUpDown.Value);
-            IncreaseToolStripMenuItem.Enabled = ToolStripNumberMenuItem.Value < ToolStripNumberMenuItem.Maximum;
-            DecreaseToolStripMenuItem.Enabled = ToolStripNumberMenuItem.Value > ToolStripNumberMenuItem.Minimum;
+            _OscilloscopeXAxis.BufferSize = Convert.ToInt32(BufferSizeNumberToolStripMenuItem.NumericUpDown.Value);
+            _OscilloscopeYAxis.BufferSize = Convert.ToInt32(BufferSizeNumberToolStripMenuItem.NumericUpDown.Value);
+            IncreaseToolStripMenuItem.Enabled = BufferSizeNumberToolStripMenuItem.Value < BufferSizeNumberToolStripMenuItem.Maximum;
+            DecreaseToolStripMenuItem.Enabled = BufferSizeNumberToolStripMenuItem.Value > BufferSizeNumberToolStripMenuItem.Minimum;
         }//BufferSizeChange
 
         private void IncreaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripNumberMenuItem.Value += ToolStripNumberMenuItem.Increment;
+            BufferSizeNumberToolStripMenuItem.Value += BufferSizeNumberToolStripMenuItem.Increment;
         }//IncreaseToolStripMenuItem_Click
 
         private void DecreaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripNumberMenuItem.Value -= ToolStripNumberMenuItem.Increment;
+            BufferSizeNumberToolStripMenuItem.Value -= BufferSizeNumberToolStripMenuItem.Increment;
         }//DecreaseToolStripMenuItem_Click
 
         private void Viewer_CustomDrawCallback(object sender, CustomDrawCallbackEventArgs e)
@@ -811,17 +811,17 @@ namespace FocusAnalyzer
             {
                 get
                 {
-                    double SumOfFrames = 0;
+                    double SumOfTimeDiffs = 0;
                     foreach (long TimeDiff in _TimeDiffBuffer)
                     {
-                        SumOfFrames += Convert.ToDouble(TimeDiff);
+                        SumOfTimeDiffs += Convert.ToDouble(TimeDiff);
                     }
                     if (_TimeDiffBuffer.Count > 0)
                     {
-                        double AverageFrames = SumOfFrames / Convert.ToDouble(_TimeDiffBuffer.Count);
+                        double AverageTimeDiff = SumOfTimeDiffs / Convert.ToDouble(_TimeDiffBuffer.Count);
                         // Mean of the last intervals turned into a rate. For example, intervals
                         // averaging 40 ms give 1000 / 40 = 25 FPS. An empty buffer gives 0.
-                        return (1000.0d / AverageFrames);
+                        return (1000.0d / AverageTimeDiff);
                     }
                     return 0.0d;
 

@@ -114,11 +114,11 @@ namespace VCA
 		[PreserveSig]
 		void SetAlarmBeginCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionAlarmBeginCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instance);
 		[PreserveSig]
-		void SetAlarmEndCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionAlarmEndCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instanc);
+		void SetAlarmEndCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionAlarmEndCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instance);
 		[PreserveSig]
-		void SetErrorCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionErrorCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instanc);
+		void SetErrorCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionErrorCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instance);
 		[PreserveSig]
-		void SetReportCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionReportCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instanc);
+		void SetReportCallback([In, MarshalAs(UnmanagedType.FunctionPtr)] TSimpleMotionDetectionReportCallback CB, [In, MarshalAs(UnmanagedType.SysUInt)] IntPtr Instance);
 		[PreserveSig]
 		[return: MarshalAs(UnmanagedType.U1)]
 		bool SetXMLSetup([In, MarshalAs(UnmanagedType.LPWStr)] String XMLSetup);
