@@ -700,8 +700,7 @@ namespace P1IPCDialog
 
         private void ShowTrackBarValue(System.Windows.Forms.TrackBar tBar)
         {
-            string value = null;
-            value = " ";
+            string value = " ";
             value += tBar.Value.ToString();
             value += tBar.Tag == null ? string.Empty : " " + tBar.Tag.ToString();
 
@@ -709,7 +708,7 @@ namespace P1IPCDialog
         }
         private bool IsNumericCharPlusDot(char Key)
         {
-            if ((GetKeyState(17) & 128) != 0)
+            if ((GetKeyState((int)System.Windows.Forms.Keys.ControlKey) & 128) != 0)
             {
                 return true;
             }
@@ -751,7 +750,7 @@ namespace P1IPCDialog
 
         private bool IsNumericChar(char Key)
         {
-            if ((GetKeyState(17) & 128) != 0)
+            if ((GetKeyState((int)System.Windows.Forms.Keys.ControlKey) & 128) != 0)
             {
                 return true;
             }

@@ -169,7 +169,7 @@ namespace FocusAnalyzer
                         // Pitch scales with the score relative to the buffer maximum only; min is
                         // not used. With the 300 and 3100 Hz limits, focus 50 and max 100 give 300
                         // + 2800 * 0.5 = 1700 Hz, and focus equal to max gives 3100 Hz.
-                        Freq += ((float)(AudioManager.MaxFrequency - AudioManager.MinFrequency) * (CurrentFocus / max));
+                        Freq += (AudioManager.MaxFrequency - AudioManager.MinFrequency) * (CurrentFocus / max);
                         if (Freq != AudioManager.OutputFrequency)
                         {
                             AudioManager.OutputFrequency = Freq;
@@ -213,7 +213,7 @@ namespace FocusAnalyzer
                 {
                     GscRegNode Node = Registry.FindNode(MediaChannelGuid);
                     if (Node != null && Node.ValueExists("MappedID") && Node.ValueExists("GlobalNumber")
-                        && Node.ValueExists("Name") && Node.ValueExists("GlobalNumber")
+                        && Node.ValueExists("Name")
                         && Node.ReadBool("Active"))
                     {
                         long MediaChannelID = Node.ReadInt64("MappedID");
